@@ -1,6 +1,4 @@
-using System.Threading.Tasks;
 using BeastBreaker.Dialogue;
-using UnityAsync;
 using UnityEngine;
 using static BeastBreaker.Helpers;
 using static UnityAsync.Await;

@@ -1,8 +1,6 @@
 using BeastBreaker.Dialogue;
 using UnityEngine;
 using Vodeo;
-using static BeastBreaker.Helpers;
-using BeastBreaker.Data;
 using System.Threading.Tasks;
 
 namespace BeastBreaker.Intro
